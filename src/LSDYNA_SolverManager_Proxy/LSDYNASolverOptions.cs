@@ -1,0 +1,89 @@
+using System;
+using Melmedex.SolverManager.ServerLib;
+using Melmedex.Core.DataModel;
+using Melmedex.Core.DataSpecs;
+using System.Linq.Expressions;
+
+namespace Melmedex.SolverManager.Proxies.LSDYNA
+{
+    [Serializable] 
+    [DataEntity(Exposure = ExposureLevel.NoAccess)]
+    public class LSDYNASolverOptions : SolverSettings
+    {
+        #region Constructor
+
+        public LSDYNASolverOptions()
+        {}
+
+        #endregion
+
+        #region Spec Overrides
+        /// <summary>
+        /// Decides if a given property should be displayed in the GUI
+        /// </summary>
+        /// <param name="propertyName"></param>
+        /// <returns></returns>
+        public override bool AllowDisplay(string propertyName)
+        {
+            throw new System.Exception("The method or operation is not implemented.");
+        }
+
+        /// <summary>
+        /// Decides if a given property should be editable in the GUI
+        /// </summary>
+        /// <param name="propertyName"></param>
+        /// <returns></returns>
+        public override bool AllowEdit(string propertyName)
+        {
+            throw new System.Exception("The method or operation is not implemented.");
+        }
+
+        /// <summary>
+        /// Decides if the current value of a property is valid
+        /// </summary>
+        /// <param name="propertyName"></param>
+        /// <returns></returns>
+        public override bool IsValid(string propertyName)
+        {
+            throw new System.Exception("The method or operation is not implemented.");
+        }
+
+        /// <summary>
+        /// Additional information on how a given property should be displayed in the GUI
+        /// </summary>
+        /// <param name="propertyName"></param>
+        /// <returns></returns>
+        public override PropertyItemStyles GetType(string propertyName)
+        {
+            throw new System.Exception("The method or operation is not implemented.");
+        }
+
+        /// <summary>
+        /// Returns the currentvalue of a combobox property, based on another property
+        /// </summary>
+        /// <param name="propertyName"></param>
+        /// <returns></returns>
+        public override string GetDisplayString(string propertyName)
+        {
+            throw new System.Exception("The method or operation is not implemented.");
+        }
+
+        /// <summary>
+        /// Sets the list of string and values for a combobox property
+        /// </summary>
+        /// <param name="propertyName"></param>
+        /// <param name="strings"></param>
+        /// <param name="values"></param>
+        public override void GetPredefinedStrings(string propertyName, out string[] strings, out uint[] values)
+        {
+            throw new System.Exception("The method or operation is not implemented.");
+        }
+
+        public override string GetLocalizedString(string id)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        #endregion
+    }
+}
