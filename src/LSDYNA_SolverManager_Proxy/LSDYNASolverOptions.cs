@@ -25,7 +25,7 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
         /// <returns></returns>
         public override bool AllowDisplay(string propertyName)
         {
-            throw new System.Exception("The method or operation is not implemented.");
+            return true;
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
         /// <returns></returns>
         public override bool AllowEdit(string propertyName)
         {
-            throw new System.Exception("The method or operation is not implemented.");
+            return true;
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
         /// <returns></returns>
         public override bool IsValid(string propertyName)
         {
-            throw new System.Exception("The method or operation is not implemented.");
+            return true;
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
         /// <returns></returns>
         public override PropertyItemStyles GetType(string propertyName)
         {
-            throw new System.Exception("The method or operation is not implemented.");
+            return PropertyItemStyles.Toggle;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
         /// <returns></returns>
         public override string GetDisplayString(string propertyName)
         {
-            throw new System.Exception("The method or operation is not implemented.");
+            return base.GetDisplayString(propertyName);
         }
 
         /// <summary>
@@ -76,12 +76,13 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
         /// <param name="values"></param>
         public override void GetPredefinedStrings(string propertyName, out string[] strings, out uint[] values)
         {
-            throw new System.Exception("The method or operation is not implemented.");
+            strings = null;
+            values = null;
         }
 
         public override string GetLocalizedString(string id)
         {
-            throw new System.NotImplementedException();
+            return Localization.LSDYNASolverProxyStrings.ResourceManager.GetString(id, Localization.LSDYNASolverProxyStrings.Culture);
         }
 
         #endregion

@@ -8,7 +8,7 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
         #region Properties
         public override SolverDimension Dimension
         {
-            get { throw new System.NotImplementedException("The method or operation is not implemented."); }
+            get { return SolverDimension.ThreeD; }
         }
 
         public override SolverDomain Domain
@@ -18,12 +18,12 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
 
         public override SolverDataType InData
         {
-            get { throw new System.NotImplementedException("The method or operation is not implemented."); }
+            get { return SolverDataType.Mesh; }
         }
 
         public override SolverDataType OutData
         {
-            get { throw new System.NotImplementedException("The method or operation is not implemented."); }
+            get { return SolverDataType.Results; }
         }
 
         public override SolverPhysics Physics

@@ -10,6 +10,7 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
         private SolverSettings _settings;
         private SolverSettings _options;
         private LSDYNACapabilities _capabilities;
+        private SMCAERep _caeRep;
         
         public LSDYNAProxy()
         {
@@ -26,7 +27,7 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
 
         public override void Load(SMCAERep caeRep)
         {
-            throw new System.NotImplementedException("The method or operation is not implemented.");
+            _caeRep = caeRep;
         }
 
         public override string Name

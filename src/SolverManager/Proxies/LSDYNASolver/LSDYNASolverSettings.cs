@@ -125,7 +125,7 @@ namespace Melmedex.SolverManager.Proxies.LSDYNA
         }
         public override string GetLocalizedString(string id)
         {
-            throw new System.NotImplementedException();
+            return Localization.LSDYNASolverProxyStrings.ResourceManager.GetString(id, Localization.LSDYNASolverProxyStrings.Culture);
         }
         #endregion
 
